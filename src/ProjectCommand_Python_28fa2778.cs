@@ -3,9 +3,6 @@ namespace RhinoCodePlatform.Rhino3D.Projects.Plugin;
 using System;
 using Rhino;
 using Rhino.Commands;
-using Rhino.Geometry;
-using Rhino.Input;
-using Rhino.Input.Custom;
 using Rhino.Runtime;
 
 [CommandStyle(Style.Hidden | Style.ScriptRunner)]
